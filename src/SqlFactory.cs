@@ -38,7 +38,7 @@ namespace MyDMS.BusinessLayer
         {
             // Input check made before calling the data layer; the message passed to
             // InvalidBusinessObjectException identifies which kind of input it concerns.
-            if (StoredProcedure == null && StoredProcedure == string.Empty)
+            if (StoredProcedure == null || StoredProcedure == string.Empty)
             {
                 throw new InvalidBusinessObjectException("Invalid SP");
             }
@@ -56,7 +56,7 @@ namespace MyDMS.BusinessLayer
         {
             // The query text is run as given, so the caller is responsible for its content and for
             // any values built into it.
-            if (sqlQuery == null && sqlQuery == string.Empty)
+            if (sqlQuery == null || sqlQuery == string.Empty)
             {
                 throw new InvalidBusinessObjectException("Invalid Query string");
             }
@@ -72,7 +72,7 @@ namespace MyDMS.BusinessLayer
         /// <returns>bool value if success</returns>
         public bool ExecuteQuery(string sqlQuery, out object dataObject, DataObjectType dataObjectType)
         {
-            if (sqlQuery == null && sqlQuery == string.Empty)
+            if (sqlQuery == null || sqlQuery == string.Empty)
             {
                 throw new InvalidBusinessObjectException("Invalid Query string");
             }

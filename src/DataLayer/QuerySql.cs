@@ -90,7 +90,7 @@ namespace MyDMS.BusinessLayer.DataLayer
         public bool ExecuteQuery(string sqlQuery, out object dataObject, int dataObjectType)
         {
             // An out parameter must be assigned on every path, so it starts as null and stays null
-            // unless a DataSet is produced.
+            // for a number that names no data object type.
             dataObject = null;
             SqlCommand myCommand = new SqlCommand();
 
@@ -100,8 +100,8 @@ namespace MyDMS.BusinessLayer.DataLayer
             try
             {
                 MainConnection.Open();
-                // Only the DataSet value fills dataObject. For DataTable, DataReader or any other
-                // number, the method still returns true with dataObject null.
+                // DataSet, DataTable and DataReader each fill dataObject. For any other number, the
+                // method still returns true with dataObject null.
                 if (dataObjectType == (int)SqlFactory.DataObjectType.DataSet)
                 {
                     DataSet ds = new DataSet();
@@ -111,6 +111,14 @@ namespace MyDMS.BusinessLayer.DataLayer
                     SqlDataAdapter adapter = new SqlDataAdapter(myCommand);
                     adapter.Fill(ds);
                     dataObject = ds;
+                }
+                else if (dataObjectType == (int)SqlFactory.DataObjectType.DataTable || dataObjectType == (int)SqlFactory.DataObjectType.DataReader)
+                {
+                    DataTable dt = new DataTable();
+                    new SqlDataAdapter(myCommand).Fill(dt);
+                    // The reader reads from the filled table, so it still reads after finally closes
+                    // the connection.
+                    dataObject = dataObjectType == (int)SqlFactory.DataObjectType.DataTable ? (object)dt : dt.CreateDataReader();
                 }
                 return true;
             }
