@@ -180,10 +180,10 @@ CREATE PROCEDURE dbo.[TG_DocumentType_Insert]
 	@Type_Name varchar(50) = NULL,
 	@File_Extension varchar(50) = NULL,
 	@Type_Desc varchar(200) = NULL,
-	@Office_Code int,
-	@Is_Active bit,
-	@Creation_Date datetime,
-	@Updation_Date datetime
+	@Office_Code int = NULL,
+	@Is_Active bit = NULL,
+	@Creation_Date datetime = NULL,
+	@Updation_Date datetime = NULL
 AS
 INSERT INTO dbo.[DocumentType] ([Type_Name], [File_Extension], [Type_Desc], [Office_Code], [Is_Active], [Creation_Date], [Updation_Date])
 VALUES (@Type_Name, @File_Extension, @Type_Desc, @Office_Code, @Is_Active, @Creation_Date, @Updation_Date);
@@ -194,10 +194,10 @@ CREATE PROCEDURE dbo.[TG_DocumentType_Update]
 	@Type_Name varchar(50) = NULL,
 	@File_Extension varchar(50) = NULL,
 	@Type_Desc varchar(200) = NULL,
-	@Office_Code int,
-	@Is_Active bit,
-	@Creation_Date datetime,
-	@Updation_Date datetime
+	@Office_Code int = NULL,
+	@Is_Active bit = NULL,
+	@Creation_Date datetime = NULL,
+	@Updation_Date datetime = NULL
 AS
 UPDATE dbo.[DocumentType] SET
 	[Type_Name] = @Type_Name,
