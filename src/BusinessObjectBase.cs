@@ -1,4 +1,3 @@
-using System;
 using MyDMS.BusinessLayer.Validation;
 
 namespace MyDMS.BusinessLayer

@@ -1,4 +1,5 @@
-using System.Linq;
+using System;
+using System.Data.SqlClient;
 using Xunit;
 
 namespace MyDMS.BusinessLayer.Tests
@@ -156,6 +157,17 @@ namespace MyDMS.BusinessLayer.Tests
 			factory.Delete(UserInRole.UserInRoleFields.User_Code, 12);
 			Assert.Null(factory.GetByPrimaryKey(new UserInRoleKeys(11, 21)));
 			Assert.Null(factory.GetByPrimaryKey(new UserInRoleKeys(12, 22)));
+		}
+
+		[Fact]
+		public void SecondInsertOfTheSameLinkComesBackWrapped()
+		{
+			UserInRoleFactory factory = new UserInRoleFactory();
+			factory.Insert(new UserInRole { User_Code = 13, Role_Code = 23 });
+
+			Exception exc = Assert.Throws<Exception>(() => factory.Insert(new UserInRole { User_Code = 13, Role_Code = 23 }));
+			Assert.Equal("UserInRole::Insert::Error occured.", exc.Message);
+			Assert.IsType<SqlException>(exc.InnerException);
 		}
 
 		[Fact]
