@@ -18,7 +18,6 @@ namespace MyDMS.Stubs.SqlServer
 		/// LCID 0x0409 with the UTF-8 flag: varchar values travel as UTF-8 both ways.
 		/// </summary>
 		private static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x04, 0x00 };
-		private static readonly DateTime BaseDate = new DateTime(1900, 1, 1);
 		private const int PacketSize = 4096;
 
 		private readonly object _sync = new object();
@@ -344,7 +343,7 @@ namespace MyDMS.Stubs.SqlServer
 					break;
 				case ColumnKind.DateTime:
 					DateTime date = value is DateTime ? (DateTime)value : DateTime.Parse(Convert.ToString(value, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
-					reply.Byte(8).UInt((uint)(date.Date - BaseDate).Days).UInt((uint)Math.Round(date.TimeOfDay.TotalMilliseconds * 3 / 10));
+					reply.Byte(8).UInt((uint)(date.Date - TdsReader.BaseDate).Days).UInt((uint)Math.Round(date.TimeOfDay.TotalMilliseconds * 3 / 10));
 					break;
 				case ColumnKind.Float:
 					reply.Byte(8).ULong((ulong)BitConverter.DoubleToInt64Bits(Convert.ToDouble(value, CultureInfo.InvariantCulture)));

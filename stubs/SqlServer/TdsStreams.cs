@@ -67,7 +67,7 @@ namespace MyDMS.Stubs.SqlServer
 
 	internal class TdsReader
 	{
-		private static readonly DateTime BaseDate = new DateTime(1900, 1, 1);
+		internal static readonly DateTime BaseDate = new DateTime(1900, 1, 1);
 		private readonly byte[] _data;
 		private int _position;
 
