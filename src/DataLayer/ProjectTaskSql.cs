@@ -41,21 +41,21 @@ namespace MyDMS.BusinessLayer.DataLayer
 				cmd.Parameters.Add(new SqlParameter("@Task_Title", SqlDbType.VarChar, 100, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Task_Title));
 				// Int32.MaxValue as the size allows values of any length.
 				cmd.Parameters.Add(new SqlParameter("@Task_Desc", SqlDbType.VarChar, Int32.MaxValue, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Task_Desc));
-				// Null nullable properties are passed unchanged as the parameter value, so the
-				// value given to the procedure depends on how SqlClient handles null.
-				cmd.Parameters.Add(new SqlParameter("@Task_Duration", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Task_Duration));
+				// Null nullable properties are sent as DBNull.Value; SqlClient would send a plain null
+				// as no value at all.
+				cmd.Parameters.Add(new SqlParameter("@Task_Duration", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.Task_Duration ?? DBNull.Value));
 				cmd.Parameters.Add(new SqlParameter("@Open_Date", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Open_Date));
 				cmd.Parameters.Add(new SqlParameter("@Open_By", SqlDbType.Int, 4, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Open_By));
-				cmd.Parameters.Add(new SqlParameter("@DeadLine", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.DeadLine));
-				cmd.Parameters.Add(new SqlParameter("@Assigned_To", SqlDbType.Int, 4, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Assigned_To));
-				cmd.Parameters.Add(new SqlParameter("@Closed_Date", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Closed_Date));
+				cmd.Parameters.Add(new SqlParameter("@DeadLine", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.DeadLine ?? DBNull.Value));
+				cmd.Parameters.Add(new SqlParameter("@Assigned_To", SqlDbType.Int, 4, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.Assigned_To ?? DBNull.Value));
+				cmd.Parameters.Add(new SqlParameter("@Closed_Date", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.Closed_Date ?? DBNull.Value));
 				// NChar is fixed length, so a short value such as "abc" may come back padded with
 				// spaces to 10 characters.
-				cmd.Parameters.Add(new SqlParameter("@Closed_By", SqlDbType.NChar, 10, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Closed_By));
+				cmd.Parameters.Add(new SqlParameter("@Closed_By", SqlDbType.NChar, 10, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.Closed_By ?? DBNull.Value));
 				cmd.Parameters.Add(new SqlParameter("@Project_Code", SqlDbType.Int, 4, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Project_Code));
-				cmd.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Is_Active));
-				cmd.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Creation_Date));
-				cmd.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Updation_Date));
+				cmd.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.Is_Active ?? DBNull.Value));
+				cmd.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.Creation_Date ?? DBNull.Value));
+				cmd.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.Updation_Date ?? DBNull.Value));
 
 				MainConnection.Open();
 				cmd.ExecuteNonQuery();
@@ -92,17 +92,17 @@ namespace MyDMS.BusinessLayer.DataLayer
 				cmd.Parameters.Add(new SqlParameter("@Task_Code", SqlDbType.Int, 4, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Task_Code));
 				cmd.Parameters.Add(new SqlParameter("@Task_Title", SqlDbType.VarChar, 100, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Task_Title));
 				cmd.Parameters.Add(new SqlParameter("@Task_Desc", SqlDbType.VarChar, Int32.MaxValue, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Task_Desc));
-				cmd.Parameters.Add(new SqlParameter("@Task_Duration", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Task_Duration));
+				cmd.Parameters.Add(new SqlParameter("@Task_Duration", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.Task_Duration ?? DBNull.Value));
 				cmd.Parameters.Add(new SqlParameter("@Open_Date", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Open_Date));
 				cmd.Parameters.Add(new SqlParameter("@Open_By", SqlDbType.Int, 4, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Open_By));
-				cmd.Parameters.Add(new SqlParameter("@DeadLine", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.DeadLine));
-				cmd.Parameters.Add(new SqlParameter("@Assigned_To", SqlDbType.Int, 4, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Assigned_To));
-				cmd.Parameters.Add(new SqlParameter("@Closed_Date", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Closed_Date));
-				cmd.Parameters.Add(new SqlParameter("@Closed_By", SqlDbType.NChar, 10, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Closed_By));
+				cmd.Parameters.Add(new SqlParameter("@DeadLine", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.DeadLine ?? DBNull.Value));
+				cmd.Parameters.Add(new SqlParameter("@Assigned_To", SqlDbType.Int, 4, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.Assigned_To ?? DBNull.Value));
+				cmd.Parameters.Add(new SqlParameter("@Closed_Date", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.Closed_Date ?? DBNull.Value));
+				cmd.Parameters.Add(new SqlParameter("@Closed_By", SqlDbType.NChar, 10, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.Closed_By ?? DBNull.Value));
 				cmd.Parameters.Add(new SqlParameter("@Project_Code", SqlDbType.Int, 4, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Project_Code));
-				cmd.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Is_Active));
-				cmd.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Creation_Date));
-				cmd.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, businessObject.Updation_Date));
+				cmd.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.Is_Active ?? DBNull.Value));
+				cmd.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.Creation_Date ?? DBNull.Value));
+				cmd.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input,false, 0, 0, String.Empty, DataRowVersion.Proposed, (object)businessObject.Updation_Date ?? DBNull.Value));
 
 				MainConnection.Open();
 				// The row count is not checked, so true is returned even when no row has this
