@@ -1,4 +1,3 @@
-#region 3.5
 using System;
 using System.Collections.Generic;
 using MyDMS.BusinessLayer.DataLayer;
@@ -115,4 +114,3 @@ namespace MyDMS.BusinessLayer
 
 	} // AttachmentInUserMessageFactory
 } // namespace
-#endregion

@@ -1,4 +1,3 @@
-#region 3.5
 using System;
 using MyDMS.BusinessLayer.Validation;
 
@@ -216,4 +215,3 @@ namespace MyDMS.BusinessLayer
 		#endregion
 	} // Department
 } // namespace
-#endregion

@@ -1,4 +1,3 @@
-#region 3.5
 using System;
 using MyDMS.BusinessLayer.Validation;
 
@@ -192,4 +191,3 @@ namespace MyDMS.BusinessLayer
 		#endregion
 	} // JobDescription
 } // namespace
-#endregion

@@ -1,4 +1,3 @@
-#region 3.5
 using System;
 using System.Collections.Generic;
 using MyDMS.BusinessLayer.DataLayer;
@@ -114,4 +113,3 @@ namespace MyDMS.BusinessLayer
 
 	} // ProjectFactory
 } // namespace
-#endregion

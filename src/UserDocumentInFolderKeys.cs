@@ -1,5 +1,3 @@
-#region 3.5
-
 namespace MyDMS.BusinessLayer
 {
 	public class UserDocumentInFolderKeys
@@ -44,4 +42,3 @@ namespace MyDMS.BusinessLayer
 		#endregion
 	}
 }
-#endregion

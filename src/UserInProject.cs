@@ -1,4 +1,3 @@
-#region 3.5
 using System;
 using MyDMS.BusinessLayer.Validation;
 
@@ -150,4 +149,3 @@ namespace MyDMS.BusinessLayer
 		#endregion
 	} // UserInProject
 } // namespace
-#endregion

@@ -1,4 +1,3 @@
-#region 3.5
 using System;
 using System.Collections.Generic;
 using MyDMS.BusinessLayer.DataLayer;
@@ -113,4 +112,3 @@ namespace MyDMS.BusinessLayer
 
 	} // UserInRoleFactory
 } // namespace
-#endregion

@@ -1,5 +1,3 @@
-#region 3.5
-
 namespace MyDMS.BusinessLayer
 {
 	/// <summary>
@@ -34,4 +32,3 @@ namespace MyDMS.BusinessLayer
 		#endregion
 	}
 }
-#endregion
