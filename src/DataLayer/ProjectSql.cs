@@ -57,7 +57,7 @@ namespace MyDMS.BusinessLayer.DataLayer
 				command.ExecuteNonQuery();
 				// Unboxing casts straight to int, so a null or DBNull output value throws here,
 				// and the failure comes back wrapped as an insert error.
-				businessObject.Project_Code = ((int)(command.Parameters["@Project_Code"].Value)) ;
+				businessObject.Project_Code = (int)command.Parameters["@Project_Code"].Value;
 				return true;
 			}
 			catch (Exception ex)
@@ -284,54 +284,54 @@ namespace MyDMS.BusinessLayer.DataLayer
 		internal void PopulateBusinessObjectFromReader(Project businessObject, System.Data.IDataReader dataReader)
 		{
 			// Field : Project_Code
-			businessObject.Project_Code = dataReader.GetInt32(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Project_Code)).ToString()));
+			businessObject.Project_Code = dataReader.GetInt32(dataReader.GetOrdinal(Project.ProjectFields.Project_Code.ToString()));
 			// Field : Project_Title
-			businessObject.Project_Title = dataReader.GetString(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Project_Title)).ToString()));
+			businessObject.Project_Title = dataReader.GetString(dataReader.GetOrdinal(Project.ProjectFields.Project_Title.ToString()));
 			// Field : Project_Desc
-			businessObject.Project_Desc = dataReader.GetString(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Project_Desc)).ToString()));
+			businessObject.Project_Desc = dataReader.GetString(dataReader.GetOrdinal(Project.ProjectFields.Project_Desc.ToString()));
 			// Field : Open_Date
-			businessObject.Open_Date = dataReader.GetDateTime(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Open_Date)).ToString()));
+			businessObject.Open_Date = dataReader.GetDateTime(dataReader.GetOrdinal(Project.ProjectFields.Open_Date.ToString()));
 			// Field : Open_By
-			businessObject.Open_By = dataReader.GetInt32(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Open_By)).ToString()));
+			businessObject.Open_By = dataReader.GetInt32(dataReader.GetOrdinal(Project.ProjectFields.Open_By.ToString()));
 			// Field : Assigned_To
-			if (dataReader.IsDBNull(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Assigned_To)).ToString())) != true)
+			if (dataReader.IsDBNull(dataReader.GetOrdinal(Project.ProjectFields.Assigned_To.ToString())) != true)
 			{
 				// Assigned_To, DeadLine, Closed_By, Closed_Date, Is_Active and the audit dates may
 				// be NULL in the table; on NULL the property keeps the value it had when the
 				// object was built.
-				businessObject.Assigned_To = dataReader.GetInt32(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Assigned_To)).ToString()));
+				businessObject.Assigned_To = dataReader.GetInt32(dataReader.GetOrdinal(Project.ProjectFields.Assigned_To.ToString()));
 			}
 			// Field : DeadLine
-			if (dataReader.IsDBNull(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.DeadLine)).ToString())) != true)
+			if (dataReader.IsDBNull(dataReader.GetOrdinal(Project.ProjectFields.DeadLine.ToString())) != true)
 			{
-				businessObject.DeadLine = dataReader.GetDateTime(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.DeadLine)).ToString()));
+				businessObject.DeadLine = dataReader.GetDateTime(dataReader.GetOrdinal(Project.ProjectFields.DeadLine.ToString()));
 			}
 			// Field : Closed_By
-			if (dataReader.IsDBNull(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Closed_By)).ToString())) != true)
+			if (dataReader.IsDBNull(dataReader.GetOrdinal(Project.ProjectFields.Closed_By.ToString())) != true)
 			{
-				businessObject.Closed_By = dataReader.GetInt32(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Closed_By)).ToString()));
+				businessObject.Closed_By = dataReader.GetInt32(dataReader.GetOrdinal(Project.ProjectFields.Closed_By.ToString()));
 			}
 			// Field : Closed_Date
-			if (dataReader.IsDBNull(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Closed_Date)).ToString())) != true)
+			if (dataReader.IsDBNull(dataReader.GetOrdinal(Project.ProjectFields.Closed_Date.ToString())) != true)
 			{
-				businessObject.Closed_Date = dataReader.GetDateTime(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Closed_Date)).ToString()));
+				businessObject.Closed_Date = dataReader.GetDateTime(dataReader.GetOrdinal(Project.ProjectFields.Closed_Date.ToString()));
 			}
 			// Field : Office_Code
-			businessObject.Office_Code = dataReader.GetInt32(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Office_Code)).ToString()));
+			businessObject.Office_Code = dataReader.GetInt32(dataReader.GetOrdinal(Project.ProjectFields.Office_Code.ToString()));
 			// Field : Is_Active
-			if (dataReader.IsDBNull(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Is_Active)).ToString())) != true)
+			if (dataReader.IsDBNull(dataReader.GetOrdinal(Project.ProjectFields.Is_Active.ToString())) != true)
 			{
-				businessObject.Is_Active = dataReader.GetBoolean(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Is_Active)).ToString()));
+				businessObject.Is_Active = dataReader.GetBoolean(dataReader.GetOrdinal(Project.ProjectFields.Is_Active.ToString()));
 			}
 			// Field : Creation_Date
-			if (dataReader.IsDBNull(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Creation_Date)).ToString())) != true)
+			if (dataReader.IsDBNull(dataReader.GetOrdinal(Project.ProjectFields.Creation_Date.ToString())) != true)
 			{
-				businessObject.Creation_Date = dataReader.GetDateTime(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Creation_Date)).ToString()));
+				businessObject.Creation_Date = dataReader.GetDateTime(dataReader.GetOrdinal(Project.ProjectFields.Creation_Date.ToString()));
 			}
 			// Field : Updation_Date
-			if (dataReader.IsDBNull(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Updation_Date)).ToString())) != true)
+			if (dataReader.IsDBNull(dataReader.GetOrdinal(Project.ProjectFields.Updation_Date.ToString())) != true)
 			{
-				businessObject.Updation_Date = dataReader.GetDateTime(dataReader.GetOrdinal(((Project.ProjectFields)(Project.ProjectFields.Updation_Date)).ToString()));
+				businessObject.Updation_Date = dataReader.GetDateTime(dataReader.GetOrdinal(Project.ProjectFields.Updation_Date.ToString()));
 			}
 		}
 
@@ -342,16 +342,16 @@ namespace MyDMS.BusinessLayer.DataLayer
 		/// </summary>
 		internal System.Collections.Generic.List<Project> PopulateObjectsFromReader(System.Data.IDataReader dataReader)
 		{
-			System.Collections.Generic.List<Project> arrayList = new System.Collections.Generic.List<Project>();
+			System.Collections.Generic.List<Project> projectList = new System.Collections.Generic.List<Project>();
 
 			while (dataReader.Read())
 			{
 				Project businessObject = new Project();
 				this.PopulateBusinessObjectFromReader(businessObject, dataReader);
-				arrayList.Add(businessObject);
+				projectList.Add(businessObject);
 			}
 
-			return arrayList;
+			return projectList;
 		}
 
 
