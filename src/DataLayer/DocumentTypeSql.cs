@@ -37,14 +37,14 @@ namespace MyDMS.BusinessLayer.DataLayer
       {
         // @DT_Code is an Output parameter here. The value passed in is only a placeholder, and the
         // procedure supplies the new key.
-        command.Parameters.Add(new SqlParameter("@DT_Code", System.Data.SqlDbType.Int , 4, System.Data.ParameterDirection.Output, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.DT_Code));
-        command.Parameters.Add(new SqlParameter("@Type_Name", System.Data.SqlDbType.VarChar , 50, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Type_Name));
-        command.Parameters.Add(new SqlParameter("@File_Extension", System.Data.SqlDbType.VarChar , 50, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.File_Extension));
-        command.Parameters.Add(new SqlParameter("@Type_Desc", System.Data.SqlDbType.VarChar , 200, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Type_Desc));
-        command.Parameters.Add(new SqlParameter("@Office_Code", System.Data.SqlDbType.Int , 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Office_Code));
-        command.Parameters.Add(new SqlParameter("@Is_Active", System.Data.SqlDbType.Bit , 1, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Is_Active));
-        command.Parameters.Add(new SqlParameter("@Creation_Date", System.Data.SqlDbType.DateTime , 8, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Creation_Date));
-        command.Parameters.Add(new SqlParameter("@Updation_Date", System.Data.SqlDbType.DateTime , 8, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Updation_Date));
+        command.Parameters.Add(new SqlParameter("@DT_Code", System.Data.SqlDbType.Int , 4, System.Data.ParameterDirection.Output, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.DT_Code));
+        command.Parameters.Add(new SqlParameter("@Type_Name", System.Data.SqlDbType.VarChar , 50, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Type_Name));
+        command.Parameters.Add(new SqlParameter("@File_Extension", System.Data.SqlDbType.VarChar , 50, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.File_Extension));
+        command.Parameters.Add(new SqlParameter("@Type_Desc", System.Data.SqlDbType.VarChar , 200, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Type_Desc));
+        command.Parameters.Add(new SqlParameter("@Office_Code", System.Data.SqlDbType.Int , 4, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Office_Code));
+        command.Parameters.Add(new SqlParameter("@Is_Active", System.Data.SqlDbType.Bit , 1, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Is_Active));
+        command.Parameters.Add(new SqlParameter("@Creation_Date", System.Data.SqlDbType.DateTime , 8, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Creation_Date));
+        command.Parameters.Add(new SqlParameter("@Updation_Date", System.Data.SqlDbType.DateTime , 8, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Updation_Date));
 
 
         MainConnection.Open();
@@ -78,14 +78,14 @@ namespace MyDMS.BusinessLayer.DataLayer
 
       try
       {
-        command.Parameters.Add(new SqlParameter("@DT_Code", System.Data.SqlDbType.Int , 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.DT_Code));
-        command.Parameters.Add(new SqlParameter("@Type_Name", System.Data.SqlDbType.VarChar , 50, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Type_Name));
-        command.Parameters.Add(new SqlParameter("@File_Extension", System.Data.SqlDbType.VarChar , 50, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.File_Extension));
-        command.Parameters.Add(new SqlParameter("@Type_Desc", System.Data.SqlDbType.VarChar , 200, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Type_Desc));
-        command.Parameters.Add(new SqlParameter("@Office_Code", System.Data.SqlDbType.Int , 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Office_Code));
-        command.Parameters.Add(new SqlParameter("@Is_Active", System.Data.SqlDbType.Bit , 1, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Is_Active));
-        command.Parameters.Add(new SqlParameter("@Creation_Date", System.Data.SqlDbType.DateTime , 8, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Creation_Date));
-        command.Parameters.Add(new SqlParameter("@Updation_Date", System.Data.SqlDbType.DateTime , 8, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Updation_Date));
+        command.Parameters.Add(new SqlParameter("@DT_Code", System.Data.SqlDbType.Int , 4, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.DT_Code));
+        command.Parameters.Add(new SqlParameter("@Type_Name", System.Data.SqlDbType.VarChar , 50, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Type_Name));
+        command.Parameters.Add(new SqlParameter("@File_Extension", System.Data.SqlDbType.VarChar , 50, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.File_Extension));
+        command.Parameters.Add(new SqlParameter("@Type_Desc", System.Data.SqlDbType.VarChar , 200, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Type_Desc));
+        command.Parameters.Add(new SqlParameter("@Office_Code", System.Data.SqlDbType.Int , 4, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Office_Code));
+        command.Parameters.Add(new SqlParameter("@Is_Active", System.Data.SqlDbType.Bit , 1, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Is_Active));
+        command.Parameters.Add(new SqlParameter("@Creation_Date", System.Data.SqlDbType.DateTime , 8, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Creation_Date));
+        command.Parameters.Add(new SqlParameter("@Updation_Date", System.Data.SqlDbType.DateTime , 8, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Updation_Date));
 
 
         MainConnection.Open();
@@ -119,7 +119,7 @@ namespace MyDMS.BusinessLayer.DataLayer
 
       try
       {
-        command.Parameters.Add(new SqlParameter("@DT_Code", System.Data.SqlDbType.Int , 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, keys.DT_Code));
+        command.Parameters.Add(new SqlParameter("@DT_Code", System.Data.SqlDbType.Int , 4, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, keys.DT_Code));
 
         MainConnection.Open();
         IDataReader dataReader = command.ExecuteReader();
@@ -219,7 +219,7 @@ namespace MyDMS.BusinessLayer.DataLayer
 
       try
       {
-        command.Parameters.Add(new SqlParameter("@DT_Code", System.Data.SqlDbType.Int , 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, keys.DT_Code));
+        command.Parameters.Add(new SqlParameter("@DT_Code", System.Data.SqlDbType.Int , 4, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, keys.DT_Code));
 
         MainConnection.Open();
         command.ExecuteNonQuery();

@@ -38,15 +38,15 @@ namespace MyDMS.BusinessLayer.DataLayer
 			{
 				// Declared as Output so the procedure can hand back the new key; the value passed
 				// in from the object is not the one kept.
-				command.Parameters.Add(new SqlParameter("@JD_Code", SqlDbType.Int, 4, ParameterDirection.Output, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.JD_Code));
+				command.Parameters.Add(new SqlParameter("@JD_Code", SqlDbType.Int, 4, ParameterDirection.Output, false, 0, 0, "", DataRowVersion.Proposed, businessObject.JD_Code));
 				// Size 50 matches the VarChar column; longer names are cut by the parameter or
 				// rejected by the server rather than checked here.
-				command.Parameters.Add(new SqlParameter("@JD_Name", SqlDbType.VarChar, 50, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.JD_Name));
-				command.Parameters.Add(new SqlParameter("@Job_Description", SqlDbType.VarChar, 500, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Job_Description));
-				command.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Office_Code));
-				command.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Is_Active));
-				command.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Creation_Date));
-				command.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Updation_Date));
+				command.Parameters.Add(new SqlParameter("@JD_Name", SqlDbType.VarChar, 50, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.JD_Name));
+				command.Parameters.Add(new SqlParameter("@Job_Description", SqlDbType.VarChar, 500, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Job_Description));
+				command.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Office_Code));
+				command.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Is_Active));
+				command.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Creation_Date));
+				command.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Updation_Date));
 				
 				// The connection is opened only after all parameters are built, so a failure while
 				// building them leaves it closed.
@@ -85,13 +85,13 @@ namespace MyDMS.BusinessLayer.DataLayer
 
 			try
 			{
-				command.Parameters.Add(new SqlParameter("@JD_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.JD_Code));
-				command.Parameters.Add(new SqlParameter("@JD_Name", SqlDbType.VarChar, 50, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.JD_Name));
-				command.Parameters.Add(new SqlParameter("@Job_Description", SqlDbType.VarChar, 500, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Job_Description));
-				command.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Office_Code));
-				command.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Is_Active));
-				command.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Creation_Date));
-				command.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Updation_Date));
+				command.Parameters.Add(new SqlParameter("@JD_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.JD_Code));
+				command.Parameters.Add(new SqlParameter("@JD_Name", SqlDbType.VarChar, 50, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.JD_Name));
+				command.Parameters.Add(new SqlParameter("@Job_Description", SqlDbType.VarChar, 500, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Job_Description));
+				command.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Office_Code));
+				command.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Is_Active));
+				command.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Creation_Date));
+				command.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Updation_Date));
 				
 				MainConnection.Open();
 				command.ExecuteNonQuery();
@@ -123,7 +123,7 @@ namespace MyDMS.BusinessLayer.DataLayer
 
 			try
 			{
-				command.Parameters.Add(new SqlParameter("@JD_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, keys.JD_Code));
+				command.Parameters.Add(new SqlParameter("@JD_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, keys.JD_Code));
 				
 				MainConnection.Open();
 				IDataReader dataReader = command.ExecuteReader();
@@ -224,7 +224,7 @@ namespace MyDMS.BusinessLayer.DataLayer
 
 			try
 			{
-				command.Parameters.Add(new SqlParameter("@JD_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, keys.JD_Code));
+				command.Parameters.Add(new SqlParameter("@JD_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, keys.JD_Code));
 				
 				MainConnection.Open();
 				command.ExecuteNonQuery();

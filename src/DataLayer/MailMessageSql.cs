@@ -37,17 +37,17 @@ namespace MyDMS.BusinessLayer.DataLayer
 			{
 				// Output direction: the procedure supplies the new message key, the current object
 				// value is ignored.
-				command.Parameters.Add(new SqlParameter("@Message_Code", SqlDbType.Int, 4, ParameterDirection.Output, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Message_Code));
-				command.Parameters.Add(new SqlParameter("@Message_Subject", SqlDbType.VarChar, 200, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Message_Subject));
+				command.Parameters.Add(new SqlParameter("@Message_Code", SqlDbType.Int, 4, ParameterDirection.Output, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Message_Code));
+				command.Parameters.Add(new SqlParameter("@Message_Subject", SqlDbType.VarChar, 200, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Message_Subject));
 				// Size 2147483647 is int.MaxValue, letting the body run as long as a VarChar(max)
 				// column allows.
-				command.Parameters.Add(new SqlParameter("@Message_Body", SqlDbType.VarChar, 2147483647, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Message_Body));
-				command.Parameters.Add(new SqlParameter("@Owner", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Owner));
-				command.Parameters.Add(new SqlParameter("@Sent_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Sent_Date));
-				command.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Office_Code));
-				command.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Is_Active));
-				command.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Creation_Date));
-				command.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Updation_Date));
+				command.Parameters.Add(new SqlParameter("@Message_Body", SqlDbType.VarChar, 2147483647, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Message_Body));
+				command.Parameters.Add(new SqlParameter("@Owner", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Owner));
+				command.Parameters.Add(new SqlParameter("@Sent_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Sent_Date));
+				command.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Office_Code));
+				command.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Is_Active));
+				command.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Creation_Date));
+				command.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Updation_Date));
 				
 				MainConnection.Open();
 				command.ExecuteNonQuery();
@@ -82,15 +82,15 @@ namespace MyDMS.BusinessLayer.DataLayer
 
 			try
 			{
-				command.Parameters.Add(new SqlParameter("@Message_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Message_Code));
-				command.Parameters.Add(new SqlParameter("@Message_Subject", SqlDbType.VarChar, 200, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Message_Subject));
-				command.Parameters.Add(new SqlParameter("@Message_Body", SqlDbType.VarChar, 2147483647, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Message_Body));
-				command.Parameters.Add(new SqlParameter("@Owner", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Owner));
-				command.Parameters.Add(new SqlParameter("@Sent_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Sent_Date));
-				command.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Office_Code));
-				command.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Is_Active));
-				command.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Creation_Date));
-				command.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Updation_Date));
+				command.Parameters.Add(new SqlParameter("@Message_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Message_Code));
+				command.Parameters.Add(new SqlParameter("@Message_Subject", SqlDbType.VarChar, 200, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Message_Subject));
+				command.Parameters.Add(new SqlParameter("@Message_Body", SqlDbType.VarChar, 2147483647, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Message_Body));
+				command.Parameters.Add(new SqlParameter("@Owner", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Owner));
+				command.Parameters.Add(new SqlParameter("@Sent_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Sent_Date));
+				command.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Office_Code));
+				command.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Is_Active));
+				command.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Creation_Date));
+				command.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Updation_Date));
 				
 				MainConnection.Open();
 				command.ExecuteNonQuery();
@@ -121,7 +121,7 @@ namespace MyDMS.BusinessLayer.DataLayer
 
 			try
 			{
-				command.Parameters.Add(new SqlParameter("@Message_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, keys.Message_Code));
+				command.Parameters.Add(new SqlParameter("@Message_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, keys.Message_Code));
 				
 				MainConnection.Open();
 				IDataReader dataReader = command.ExecuteReader();
@@ -220,7 +220,7 @@ namespace MyDMS.BusinessLayer.DataLayer
 
 			try
 			{
-				command.Parameters.Add(new SqlParameter("@Message_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, keys.Message_Code));
+				command.Parameters.Add(new SqlParameter("@Message_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, keys.Message_Code));
 				
 				MainConnection.Open();
 				command.ExecuteNonQuery();

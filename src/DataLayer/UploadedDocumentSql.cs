@@ -33,20 +33,20 @@ namespace MyDMS.BusinessLayer.DataLayer
             {
                 // @Document_Code is an output parameter. The value passed in from the business
                 // object is not used as the key; the procedure is expected to assign it.
-                myCommand.Parameters.Add(new SqlParameter("@Document_Code", SqlDbType.Int, 4, ParameterDirection.Output, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Document_Code));
+                myCommand.Parameters.Add(new SqlParameter("@Document_Code", SqlDbType.Int, 4, ParameterDirection.Output, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Document_Code));
                 // Sizes here (200, 500, 500, 50) are the VarChar lengths sent to the procedure.
                 // They need to stay in step with the procedure's declared parameter lengths.
-                myCommand.Parameters.Add(new SqlParameter("@Document_Name", SqlDbType.VarChar, 200, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Document_Name));
-                myCommand.Parameters.Add(new SqlParameter("@Document_Desc", SqlDbType.VarChar, 500, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Document_Desc));
-                myCommand.Parameters.Add(new SqlParameter("@File_Path", SqlDbType.VarChar, 500, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.File_Path));
-                myCommand.Parameters.Add(new SqlParameter("@Recieved_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Recieved_Date));
-                myCommand.Parameters.Add(new SqlParameter("@Hard_Location", SqlDbType.VarChar, 50, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Hard_Location));
-                myCommand.Parameters.Add(new SqlParameter("@Owner", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Owner));
-                myCommand.Parameters.Add(new SqlParameter("@Document_Type", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Document_Type));
-                myCommand.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Office_Code));
-                myCommand.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Is_Active));
-                myCommand.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Creation_Date));
-                myCommand.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Updation_Date));
+                myCommand.Parameters.Add(new SqlParameter("@Document_Name", SqlDbType.VarChar, 200, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Document_Name));
+                myCommand.Parameters.Add(new SqlParameter("@Document_Desc", SqlDbType.VarChar, 500, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Document_Desc));
+                myCommand.Parameters.Add(new SqlParameter("@File_Path", SqlDbType.VarChar, 500, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.File_Path));
+                myCommand.Parameters.Add(new SqlParameter("@Recieved_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Recieved_Date));
+                myCommand.Parameters.Add(new SqlParameter("@Hard_Location", SqlDbType.VarChar, 50, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Hard_Location));
+                myCommand.Parameters.Add(new SqlParameter("@Owner", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Owner));
+                myCommand.Parameters.Add(new SqlParameter("@Document_Type", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Document_Type));
+                myCommand.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Office_Code));
+                myCommand.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Is_Active));
+                myCommand.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Creation_Date));
+                myCommand.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Updation_Date));
 
                 // Opening happens after every parameter is added, so a failure while building
                 // parameters never leaves an open connection behind.
@@ -90,18 +90,18 @@ namespace MyDMS.BusinessLayer.DataLayer
             try
             {
                 // Unlike Insert, @Document_Code is an input here; it selects the row to update.
-                myCommand.Parameters.Add(new SqlParameter("@Document_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Document_Code));
-                myCommand.Parameters.Add(new SqlParameter("@Document_Name", SqlDbType.VarChar, 200, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Document_Name));
-                myCommand.Parameters.Add(new SqlParameter("@Document_Desc", SqlDbType.VarChar, 500, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Document_Desc));
-                myCommand.Parameters.Add(new SqlParameter("@File_Path", SqlDbType.VarChar, 500, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.File_Path));
-                myCommand.Parameters.Add(new SqlParameter("@Recieved_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Recieved_Date));
-                myCommand.Parameters.Add(new SqlParameter("@Hard_Location", SqlDbType.VarChar, 50, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Hard_Location));
-                myCommand.Parameters.Add(new SqlParameter("@Owner", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Owner));
-                myCommand.Parameters.Add(new SqlParameter("@Document_Type", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Document_Type));
-                myCommand.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Office_Code));
-                myCommand.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Is_Active));
-                myCommand.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Creation_Date));
-                myCommand.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Updation_Date));
+                myCommand.Parameters.Add(new SqlParameter("@Document_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Document_Code));
+                myCommand.Parameters.Add(new SqlParameter("@Document_Name", SqlDbType.VarChar, 200, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Document_Name));
+                myCommand.Parameters.Add(new SqlParameter("@Document_Desc", SqlDbType.VarChar, 500, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Document_Desc));
+                myCommand.Parameters.Add(new SqlParameter("@File_Path", SqlDbType.VarChar, 500, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.File_Path));
+                myCommand.Parameters.Add(new SqlParameter("@Recieved_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Recieved_Date));
+                myCommand.Parameters.Add(new SqlParameter("@Hard_Location", SqlDbType.VarChar, 50, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Hard_Location));
+                myCommand.Parameters.Add(new SqlParameter("@Owner", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Owner));
+                myCommand.Parameters.Add(new SqlParameter("@Document_Type", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Document_Type));
+                myCommand.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Office_Code));
+                myCommand.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Is_Active));
+                myCommand.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Creation_Date));
+                myCommand.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Updation_Date));
 
                 MainConnection.Open();
 
@@ -134,7 +134,7 @@ namespace MyDMS.BusinessLayer.DataLayer
 
             try
             {
-                myCommand.Parameters.Add(new SqlParameter("@Document_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, keys.Document_Code));
+                myCommand.Parameters.Add(new SqlParameter("@Document_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, keys.Document_Code));
 
                 MainConnection.Open();
 
@@ -240,7 +240,7 @@ namespace MyDMS.BusinessLayer.DataLayer
 
             try
             {
-                myCommand.Parameters.Add(new SqlParameter("@Document_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, keys.Document_Code));
+                myCommand.Parameters.Add(new SqlParameter("@Document_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, keys.Document_Code));
                 MainConnection.Open();
 
                 myCommand.ExecuteNonQuery();

@@ -30,11 +30,11 @@ namespace MyDMS.BusinessLayer.DataLayer
 			try
 			{
 
-				cmd.Parameters.Add (new SqlParameter("@User_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.User_Code));
-				cmd.Parameters.Add (new SqlParameter("@Project_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Project_Code));
-				cmd.Parameters.Add (new SqlParameter("@Is_Active", System.Data.SqlDbType.Bit, 1, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Is_Active));
-				cmd.Parameters.Add (new SqlParameter("@Creation_Date", System.Data.SqlDbType.DateTime, 8, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Creation_Date));
-				cmd.Parameters.Add (new SqlParameter("@Updation_Date", System.Data.SqlDbType.DateTime, 8, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Updation_Date));
+				cmd.Parameters.Add (new SqlParameter("@User_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.User_Code));
+				cmd.Parameters.Add (new SqlParameter("@Project_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Project_Code));
+				cmd.Parameters.Add (new SqlParameter("@Is_Active", System.Data.SqlDbType.Bit, 1, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Is_Active));
+				cmd.Parameters.Add (new SqlParameter("@Creation_Date", System.Data.SqlDbType.DateTime, 8, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Creation_Date));
+				cmd.Parameters.Add (new SqlParameter("@Updation_Date", System.Data.SqlDbType.DateTime, 8, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Updation_Date));
 
 				// The shared connection is opened per call and closed in finally, so each method
 				// leaves it closed for the next call on this instance.
@@ -71,11 +71,11 @@ namespace MyDMS.BusinessLayer.DataLayer
 			try
 			{
 
-				cmd.Parameters.Add (new SqlParameter("@User_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.User_Code));
-				cmd.Parameters.Add (new SqlParameter("@Project_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Project_Code));
-				cmd.Parameters.Add (new SqlParameter("@Is_Active", System.Data.SqlDbType.Bit, 1, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Is_Active));
-				cmd.Parameters.Add (new SqlParameter("@Creation_Date", System.Data.SqlDbType.DateTime, 8, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Creation_Date));
-				cmd.Parameters.Add (new SqlParameter("@Updation_Date", System.Data.SqlDbType.DateTime, 8, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, businessObject.Updation_Date));
+				cmd.Parameters.Add (new SqlParameter("@User_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.User_Code));
+				cmd.Parameters.Add (new SqlParameter("@Project_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Project_Code));
+				cmd.Parameters.Add (new SqlParameter("@Is_Active", System.Data.SqlDbType.Bit, 1, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Is_Active));
+				cmd.Parameters.Add (new SqlParameter("@Creation_Date", System.Data.SqlDbType.DateTime, 8, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Creation_Date));
+				cmd.Parameters.Add (new SqlParameter("@Updation_Date", System.Data.SqlDbType.DateTime, 8, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, businessObject.Updation_Date));
 
 				MainConnection.Open();
 				
@@ -107,8 +107,8 @@ namespace MyDMS.BusinessLayer.DataLayer
 			cmd.Connection = MainConnection;
 			try
 			{
-				cmd.Parameters.Add (new SqlParameter("@User_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, keys.User_Code));
-				cmd.Parameters.Add (new SqlParameter("@Project_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, keys.Project_Code));
+				cmd.Parameters.Add (new SqlParameter("@User_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, keys.User_Code));
+				cmd.Parameters.Add (new SqlParameter("@Project_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, keys.Project_Code));
 
 				MainConnection.Open();
 				
@@ -211,8 +211,8 @@ namespace MyDMS.BusinessLayer.DataLayer
 			cmd.Connection = MainConnection;
 			try
 			{
-					cmd.Parameters.Add (new SqlParameter("@User_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, keys.User_Code));
-					cmd.Parameters.Add (new SqlParameter("@Project_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Proposed, keys.Project_Code));
+					cmd.Parameters.Add (new SqlParameter("@User_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, keys.User_Code));
+					cmd.Parameters.Add (new SqlParameter("@Project_Code", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, 0, 0, "", System.Data.DataRowVersion.Proposed, keys.Project_Code));
 
 				MainConnection.Open();
 				

@@ -29,14 +29,14 @@ namespace MyDMS.BusinessLayer.DataLayer
             {
                 // Output parameter: the procedure supplies the new key, and the value already on
                 // the object is not used as the key.
-                myCommand.Parameters.Add(new SqlParameter("@Role_Code", SqlDbType.Int, 4, ParameterDirection.Output, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Role_Code));
+                myCommand.Parameters.Add(new SqlParameter("@Role_Code", SqlDbType.Int, 4, ParameterDirection.Output, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Role_Code));
                 // VarChar sizes of 50 and 200 must match the procedure's parameter declarations.
-                myCommand.Parameters.Add(new SqlParameter("@Role_Name", SqlDbType.VarChar, 50, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Role_Name));
-                myCommand.Parameters.Add(new SqlParameter("@Role_Description", SqlDbType.VarChar, 200, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Role_Description));
-                myCommand.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Office_Code));
-                myCommand.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Is_Active));
-                myCommand.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Creation_Date));
-                myCommand.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Updation_Date));
+                myCommand.Parameters.Add(new SqlParameter("@Role_Name", SqlDbType.VarChar, 50, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Role_Name));
+                myCommand.Parameters.Add(new SqlParameter("@Role_Description", SqlDbType.VarChar, 200, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Role_Description));
+                myCommand.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Office_Code));
+                myCommand.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Is_Active));
+                myCommand.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Creation_Date));
+                myCommand.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Updation_Date));
 
                 MainConnection.Open();
 
@@ -71,13 +71,13 @@ namespace MyDMS.BusinessLayer.DataLayer
             myCommand.Connection = MainConnection;
             try
             {
-                myCommand.Parameters.Add(new SqlParameter("@Role_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Role_Code));
-                myCommand.Parameters.Add(new SqlParameter("@Role_Name", SqlDbType.VarChar, 50, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Role_Name));
-                myCommand.Parameters.Add(new SqlParameter("@Role_Description", SqlDbType.VarChar, 200, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Role_Description));
-                myCommand.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Office_Code));
-                myCommand.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Is_Active));
-                myCommand.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Creation_Date));
-                myCommand.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, businessObject.Updation_Date));
+                myCommand.Parameters.Add(new SqlParameter("@Role_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Role_Code));
+                myCommand.Parameters.Add(new SqlParameter("@Role_Name", SqlDbType.VarChar, 50, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Role_Name));
+                myCommand.Parameters.Add(new SqlParameter("@Role_Description", SqlDbType.VarChar, 200, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Role_Description));
+                myCommand.Parameters.Add(new SqlParameter("@Office_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Office_Code));
+                myCommand.Parameters.Add(new SqlParameter("@Is_Active", SqlDbType.Bit, 1, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Is_Active));
+                myCommand.Parameters.Add(new SqlParameter("@Creation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Creation_Date));
+                myCommand.Parameters.Add(new SqlParameter("@Updation_Date", SqlDbType.DateTime, 8, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, businessObject.Updation_Date));
 
                 MainConnection.Open();
 
@@ -109,7 +109,7 @@ namespace MyDMS.BusinessLayer.DataLayer
 
             try
             {
-                myCommand.Parameters.Add(new SqlParameter("@Role_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, keys.Role_Code));
+                myCommand.Parameters.Add(new SqlParameter("@Role_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, keys.Role_Code));
 
                 MainConnection.Open();
 
@@ -205,7 +205,7 @@ namespace MyDMS.BusinessLayer.DataLayer
 
             try
             {
-                myCommand.Parameters.Add(new SqlParameter("@Role_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(0)), ((System.Byte)(0)), "", DataRowVersion.Proposed, keys.Role_Code));
+                myCommand.Parameters.Add(new SqlParameter("@Role_Code", SqlDbType.Int, 4, ParameterDirection.Input, false, 0, 0, "", DataRowVersion.Proposed, keys.Role_Code));
                 MainConnection.Open();
 
                 myCommand.ExecuteNonQuery();
