@@ -29,7 +29,7 @@ namespace MyDMS.BusinessLayer.Validation
             // Searches from the end and stops at the first match, so at most one entry is removed
             // per call.
             int lastIndex = this.Count - 1;
-            while (((lastIndex != -1))) {
+            while (lastIndex != -1) {
                if (this[lastIndex].RuleName == rule.RuleName) {
                     this.RemoveAt(lastIndex);
                     return;

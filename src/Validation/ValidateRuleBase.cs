@@ -103,6 +103,7 @@ namespace MyDMS.BusinessLayer.Validation
                 this.Description = string.Format("{0} is not valid.", this.FriendlyName);
                 return false;
             }
+            else
             {
                 this.Description = string.Empty;
                 return true;
